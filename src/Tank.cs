@@ -1,0 +1,11 @@
+using Unity.VisualScripting;
+using UnityEngine;
+
+public class Tank : EnemiesBase
+{
+    public Tank()
+    {
+        prefab = Framefork.Load<Entity>("prefab/Tank");
+        Game.run.entity.Add(this);
+    }
+}
