@@ -9,6 +9,5 @@ public class Asasin : EnemiesBase
     public Asasin()
     {
         prefab = Framefork.Load<Entity>("prefab/Asasin");
-        Game.run.entity.Add(this);
     }
 }

@@ -9,6 +9,5 @@ public class BasicEnemies : EnemiesBase
     public BasicEnemies()
     {
         prefab = Framefork.Load<Entity>("prefab/Humanoid");
-        Game.run.entity.Add(this);
     }
 }

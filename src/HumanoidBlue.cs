@@ -9,6 +9,5 @@ public class HumanoidBlue : EnemiesBase
     public HumanoidBlue()
     {
         prefab = Framefork.Load<Entity>("prefab/HumanoidBlue");
-        Game.run.entity.Add(this);
     }
 }

@@ -8,6 +8,5 @@ public class HumanoidOrange : EnemiesBase
     public HumanoidOrange()
     {
         prefab = Framefork.Load<Entity>("prefab/HumanoidOrange");
-        Game.run.entity.Add(this);
     }
 }

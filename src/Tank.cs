@@ -6,6 +6,5 @@ public class Tank : EnemiesBase
     public Tank()
     {
         prefab = Framefork.Load<Entity>("prefab/Tank");
-        Game.run.entity.Add(this);
     }
 }
