@@ -30,9 +30,10 @@ fire.Activ();
 string alpha = null;
 for (int i = 0; i < 200; i++)
 {
-    if (fire.images[0].color.a.ToString("0.00") != alpha)
+    string shown = fire.images[0].color.a.ToString("0.00");
+    if (shown != alpha)
     {
-        alpha = fire.images[0].color.a.ToString("0.00");
+        alpha = shown;
         WriteLine($"  image alpha {alpha}");
     }
     Engine.Step(frameTime);

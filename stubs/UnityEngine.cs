@@ -232,6 +232,8 @@ namespace UnityEngine
     /// </summary>
     public static class Resources
     {
+        static readonly JsonSerializerOptions fieldOptions = new JsonSerializerOptions { IncludeFields = true };
+
         public static T Load<T>(string path) where T : Object
         {
             string file = Path.Combine(AppContext.BaseDirectory, "Resources", path);
@@ -291,7 +293,7 @@ namespace UnityEngine
                 }
                 return list;
             }
-            return json.Deserialize(type, new JsonSerializerOptions { IncludeFields = true });
+            return json.Deserialize(type, fieldOptions);
         }
     }
 
