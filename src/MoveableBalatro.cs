@@ -17,7 +17,7 @@ public class MoveableBalatro : MoveableBase
         // Movement stops within 1 unit of the target in local space, not exactly on it.
         while (isMoving && Vector2.Distance(transform.localPosition, targetPosition) > arrivalThreshold)
         {
-            float deltaTime = Mathf.Clamp(Time.smoothDeltaTime, 0.02f, 0.01f);
+            float deltaTime = Mathf.Clamp(Time.smoothDeltaTime, 0.01f, 0.02f);
 
             // Smoothing weight for the old velocity; at dt 0.02 it is exp(-1), about 0.37.
             float expTimeXY = Mathf.Exp(-50 * deltaTime);

@@ -76,7 +76,10 @@ public class GameTests : IDisposable
     {
         Room player = Game.roomManager.rooms[1];
         Entity[] entities = Game.roomManager.rooms[0].state.model.ListAction.Keys.ToArray();
-        Frames(50);
+        float start = entities[0].transform.localPosition.x;
+        Frames(1);
+        // A frame of 0.02 s moves an entity at full speed 100 * maxVelocity * 0.02 * 0.02.
+        Assert.All(entities, entity => Assert.Equal(start + 0.2f, entity.transform.localPosition.x, 3));
         Assert.All(entities, entity => Assert.Same(Game.roomManager.rooms[0], entity.state.room));
 
         for (int i = 0; i < 1000 && entities.Any(entity => entity != null); i++)
