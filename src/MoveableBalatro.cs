@@ -12,10 +12,9 @@ public class MoveableBalatro : MoveableBase
     public override IEnumerator Move(Vector3 target)
     {
         targetPosition = target;
-        bool isMoving = true;
         float arrivalThreshold = 1f;
         // Movement stops within 1 unit of the target in local space, not exactly on it.
-        while (isMoving && Vector2.Distance(transform.localPosition, targetPosition) > arrivalThreshold)
+        while (Vector2.Distance(transform.localPosition, targetPosition) > arrivalThreshold)
         {
             float deltaTime = Mathf.Clamp(Time.smoothDeltaTime, 0.01f, 0.02f);
 
@@ -27,22 +26,22 @@ public class MoveableBalatro : MoveableBase
             yield return null;
         }
         // IndexOf gives -1 for a room not in the list, so the entity then goes to the first room.
-        int a = Game.roomManager.rooms.IndexOf(entity.state.room);
-        if (a + 1 < Game.roomManager.rooms.Count)
+        int roomIndex = Game.roomManager.rooms.IndexOf(entity.state.room);
+        if (roomIndex + 1 < Game.roomManager.rooms.Count)
         {
-            Game.roomManager.rooms[a + 1].AddEntity(entity);
+            Game.roomManager.rooms[roomIndex + 1].AddEntity(entity);
         }
-        else if (Game.roomManager.rooms[a].state.model.GetType() == typeof(RoomPlayer))
+        else if (Game.roomManager.rooms[roomIndex].state.model.GetType() == typeof(RoomPlayer))
         {
-            Game.roomManager.rooms[a].state.model.ExitEntity(entity);
+            Game.roomManager.rooms[roomIndex].state.model.ExitEntity(entity);
         }
     }
 
     void MoveXY(float dt, float expTimeXY)
     {
         // World x acts as a phase offset, so units at different x bob out of step.
-        float randomOffset = transform.position.x;
-        float wave = Mathf.Sin(Time.time * 6f + randomOffset);
+        float phaseOffset = transform.position.x;
+        float wave = Mathf.Sin(Time.time * 6f + phaseOffset);
         float waveHeightChange = 0.04f * wave * 0.1f;
         // The wave is added to the current scale each frame, so height drifts by the running sum
         // of the sine.
