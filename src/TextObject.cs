@@ -32,8 +32,7 @@ public class TextObject : MonoBehaviour
     {
         // A random fade length between _destroyTime - 0.4 and _destroyTime keeps numbers spawned
         // together from vanishing at once.
-        var start = UnityEngine.Random.Range(_destroyTime - 0.4f, _destroyTime);
-        float fadeDuration = start;
+        float fadeDuration = UnityEngine.Random.Range(_destroyTime - 0.4f, _destroyTime);
         group.alpha = 1;
         float elapsedTime = 0f;
 
